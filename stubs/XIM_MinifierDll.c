@@ -1,4 +1,6 @@
-/* Stand-in for the vendor's native XIM minifier: drops an image's trailing 0xFF fill. */
+/* Stand-in for the vendor's native XIM minifier library. */
+#include <string.h>
+
 unsigned int M2M_XIM_MinificatorVer(void) { return 1; }
 
 int M2M_XIM_GetMinifiedSize(const unsigned char *xim, int size)
@@ -13,7 +15,6 @@ int M2M_XIM_Minificator(const unsigned char *xim, int size, unsigned char *out, 
     int n = M2M_XIM_GetMinifiedSize(xim, size);
     if (outSize < n)
         return -1;
-    for (int i = 0; i < n; i++)
-        out[i] = xim[i];
+    memcpy(out, xim, n);
     return n;
 }
